@@ -545,7 +545,7 @@ public class HighScoreMenu : MonoBehaviour
             case 0://Level 11 - NO SPEED CHANGES
                 PlayerPrefs.SetInt("levelElevenGameNumber", GeneralSettings.world3GameNumberInLevel[GeneralSettings.world3CurrentLevel]);
                 PlayerPrefs.SetInt("starsWonLevelEleven", GeneralSettings.world3StarsWonInLevel[GeneralSettings.world3CurrentLevel]);
-                PlayerPrefs.SetInt("highScoreInLevelEeven", GeneralSettings.world3HighScoreInLevel[GeneralSettings.world3CurrentLevel]);
+                PlayerPrefs.SetInt("highScoreInLevelEleven", GeneralSettings.world3HighScoreInLevel[GeneralSettings.world3CurrentLevel]);
                 PlayerPrefs.SetFloat("fillAmountForStarsInLevelEleven", GeneralSettings.world3FillAmountForStarsByLevel[GeneralSettings.world3CurrentLevel]);
                 break;
             case 1://Level 11 - TA

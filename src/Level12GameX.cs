@@ -13,6 +13,12 @@ public class MenusInWorlds
 	public GameObject settings;
 
 	public GameObject settingsSubMenu;
+
+	public GameObject levelMenu_1;
+
+	public GameObject levelMenu_2;
+
+	public GameObject levelMenu_3;
 }
 
 /// <summary>
