@@ -56,6 +56,13 @@ public abstract class GameTest : IDisposable
 		Play.EnterLevel(number);
 	}
 
+	/// <summary>What the PlayerPrefs file holds for key, of kind "ints", "floats" or "strings".</summary>
+	protected string Saved(string key, string kind = "ints")
+	{
+		using var saved = System.Text.Json.JsonDocument.Parse(File.ReadAllText(Path.Combine(folder, "PlayerPrefs.json")));
+		return saved.RootElement.GetProperty(kind).TryGetProperty(key, out var value) ? value.ToString() : null;
+	}
+
 	protected static void SaveBeforeStart(string key, int value)
 	{
 		PlayerPrefs.SetInt(key, value);
