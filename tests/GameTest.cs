@@ -19,6 +19,12 @@ public abstract class GameTest : IDisposable
 	{
 		Environment.SetEnvironmentVariable("PLAYERPREFS_FILE", Path.Combine(folder, "PlayerPrefs.json"));
 		Environment.SetEnvironmentVariable("CDN_ADDRESS", null);
+		NewProcess();
+	}
+
+	/// <summary>Leaves the game as a new process of it would find it, PlayerPrefs read anew.</summary>
+	protected static void NewProcess()
+	{
 		GeneralSettings.versionsFileDownloaded = false;
 		GeneralSettings.scenesVersionFromNet = GeneralSettings.crossPromoVersionFromNet = '*';
 		GeneralSettings.crossPromoJSONVersionFromNet = GeneralSettings.jsonVersionFromNet = '*';
