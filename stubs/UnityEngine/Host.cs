@@ -144,12 +144,7 @@ namespace UnityEngine
 
 		public static void Resume() => SendToAll(null, "OnApplicationPause", false);
 
-		/// <summary>The app quits: OnApplicationQuit goes out and PlayerPrefs are written, as Unity does.</summary>
-		public static void Quit()
-		{
-			SendToAll(null, "OnApplicationQuit");
-			PlayerPrefs.Save();
-		}
+		public static void Quit() => SendToAll(null, "OnApplicationQuit");
 
 		static void SendToAll(GameObject only, string message, params object[] args)
 		{
