@@ -40,9 +40,8 @@ public class AssetsController : MonoBehaviour
 		char version = GeneralSettings.crossPromoVersionFromNet != '*' ? GeneralSettings.crossPromoVersionFromNet : GeneralSettings.currentCrossPromoVersion;
 		yield return GetContent(GeneralSettings.assetBundleCrossPromo, crossPromoFileName, "CurrentCrossPromoVersion", version);
 
-		string path = Path.Combine(Application.persistentDataPath, crossPromoFileName);
-		if (File.Exists(path) && PlayerPrefs.GetString("CurrentCrossPromoVersion", "0")[0] == version)
-			crossPromoBundle = File.ReadAllBytes(path);
+		if (IsStored(crossPromoFileName, "CurrentCrossPromoVersion", version))
+			crossPromoBundle = File.ReadAllBytes(Path.Combine(Application.persistentDataPath, crossPromoFileName));
 	}
 
 	/// <summary>
@@ -64,8 +63,7 @@ public class AssetsController : MonoBehaviour
 	/// </summary>
 	private IEnumerator GetContent(string url, string fileName, string versionKey, char version)
 	{
-		string path = Path.Combine(Application.persistentDataPath, fileName);
-		if (File.Exists(path) && PlayerPrefs.GetString(versionKey, "0")[0] == version)
+		if (IsStored(fileName, versionKey, version))
 			yield break;
 
 		WWW www = new WWW(url);
@@ -74,10 +72,15 @@ public class AssetsController : MonoBehaviour
 		if (www.error == null)
 		{
 			Directory.CreateDirectory(Application.persistentDataPath);
-			File.WriteAllBytes(path, www.bytes);
+			File.WriteAllBytes(Path.Combine(Application.persistentDataPath, fileName), www.bytes);
 			PlayerPrefs.SetString(versionKey, version.ToString());
 			PlayerPrefs.Save();
 		}
 		www.Dispose();
+	}
+
+	private static bool IsStored(string fileName, string versionKey, char version)
+	{
+		return File.Exists(Path.Combine(Application.persistentDataPath, fileName)) && PlayerPrefs.GetString(versionKey, "0")[0] == version;
 	}
 }

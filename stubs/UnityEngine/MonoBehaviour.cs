@@ -67,7 +67,6 @@ namespace UnityEngine
 		{
 			WaitForSeconds _ => Time.time >= resumeAt,
 			CustomYieldInstruction wait => !wait.keepWaiting,
-			Coroutine other => !Host.coroutines.Contains(other),
 			_ => true,
 		};
 
