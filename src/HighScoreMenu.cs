@@ -1513,7 +1513,7 @@ public class HighScoreMenu : MonoBehaviour
             // show one, 4 fails the odd test, and 5 passes.
             if (GeneralSettings.gamesInSession >= 3 && GeneralSettings.gamesInSession % 2 == 1)
             {
-                if (GeneralSettings.world3CurrentLevel == 8 || GeneralSettings.world3CurrentLevel == 9)//If these levels are the last two
+                if (GeneralSettings.currentWorld == 2 && (GeneralSettings.world3CurrentLevel == 8 || GeneralSettings.world3CurrentLevel == 9))//If these levels are the last two of world 3
                 {
                     BannerAndInterstital.Instance.ShowChartboost(2);
                 }

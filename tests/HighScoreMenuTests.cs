@@ -135,11 +135,12 @@ public class HighScoreMenuTests : GameTest
 
 	[Theory]
 	[InlineData(0, "interstitial")]
-	[InlineData(8, "chartboost 2")]
-	public void AnAdIsAskedForOnTheThirdAndFifthGameOfTheSession(int world3CurrentLevel, string ad)
+	[InlineData(2, "chartboost 2")]
+	public void AnAdIsAskedForOnTheThirdAndFifthGameOfTheSession(int world, string ad)
 	{
 		Boot();
-		GeneralSettings.world3CurrentLevel = world3CurrentLevel;
+		GeneralSettings.currentWorld = world;
+		GeneralSettings.world3CurrentLevel = 8;
 		var asked = new System.Collections.Generic.List<int>();
 		for (int game = 1; game <= 5; game++)
 		{
