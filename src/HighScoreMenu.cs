@@ -134,12 +134,10 @@ public class HighScoreMenu : MonoBehaviour
     /// </summary>
     public void FinishHolderInHighScoreMenu()
     {
-        bool booleanFalse = false;
-
-        Variables.penaltyPauseOn = booleanFalse;
-        Variables.pauseOn = booleanFalse;
-        Variables.startGame = booleanFalse;
-        Variables.starsInfoInHighScoreOn = booleanFalse;
+        Variables.penaltyPauseOn = false;
+        Variables.pauseOn = false;
+        Variables.startGame = false;
+        Variables.starsInfoInHighScoreOn = false;
 
         CheckHighScore();
 

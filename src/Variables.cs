@@ -62,24 +62,22 @@ public class Variables : MonoBehaviour
 			PlayerPrefs.Save();
 			// Static fields keep their values across scene loads. Resetting them here lets each
 			// Awake start from closed menus and a cleared session state.
-			bool flag = false;
-			penaltyPauseOn = flag;
-			pauseOn = flag;
-			starsInfoInHighScoreOn = flag;
-			startGame = flag;
-			settingsOn = flag;
-			mainMenuOn = flag;
-			worldsOn = flag;
-			bool flag2 = false;
-			isCrossPromoVisible = flag2;
-			isCrossPromoCached = flag2;
-			isInternetOn = flag2;
-			isZoomedIn = flag2;
-			isMovingZoomedImage = flag2;
-			isZooming = flag2;
-			isLevelImageLoaded = flag2;
-			settingsLevels = flag2;
-			settingsWorlds = flag2;
+			penaltyPauseOn = false;
+			pauseOn = false;
+			starsInfoInHighScoreOn = false;
+			startGame = false;
+			settingsOn = false;
+			mainMenuOn = false;
+			worldsOn = false;
+			isCrossPromoVisible = false;
+			isCrossPromoCached = false;
+			isInternetOn = false;
+			isZoomedIn = false;
+			isMovingZoomedImage = false;
+			isZooming = false;
+			isLevelImageLoaded = false;
+			settingsLevels = false;
+			settingsWorlds = false;
 			firstRun = true;
 			isTablet = HelperClass.IsTablet();
 			// Returning here keeps the debug components, unlocks and coins out of normal runs.
@@ -87,8 +85,8 @@ public class Variables : MonoBehaviour
 		}
 		// The debug path does not reset the menu and session flags, firstRun, isTablet or the
 		// social and tutorial flags. They keep their earlier values or the type defaults.
-		base.gameObject.AddComponent<HUDFPS>();
-		base.gameObject.AddComponent<MyLog>();
+		gameObject.AddComponent<HUDFPS>();
+		gameObject.AddComponent<MyLog>();
 		isLevelUnlocked = new int[9];
 		// GetInt's default applies only when the key has never been saved. A key already stored as
 		// 0 stays locked here, so debug mode opens only levels with no saved entry.
