@@ -163,7 +163,7 @@ public class GeneralSettings : MonoBehaviour
             Application.targetFrameRate = 45;
             Screen.fullScreen = false;
             // This keeps the screen on for the whole session, not only during play.
-            Screen.sleepTimeout = (int)SleepTimeout.NeverSleep;
+            Screen.sleepTimeout = SleepTimeout.NeverSleep;
 
             // Each launch starts with the banner counted as not shown.
             bannerShown = false;
@@ -472,10 +472,8 @@ public class GeneralSettings : MonoBehaviour
 
         if (www.error == null)
         {
-            // ToCharArray replaces this four-slot array, so the length is that of the response
-            // text. The text must hold at least four characters for indexes 0 to 3.
-            char[] versionsFromNet = new char[4];
-            versionsFromNet=www.text.ToCharArray();
+            // The text must hold at least four characters for indexes 0 to 3.
+            char[] versionsFromNet = www.text.ToCharArray();
 
             // The response is read by position: scenes, cross promo, cross promo JSON, then JSON
             // version.
